@@ -23,6 +23,8 @@ public class JiFenBan : MonoBehaviour
         {
             defen = 0;
         }
+        // Saved for DeFenKuang, which shows the last score reached.
+        PlayerPrefs.SetInt("fen", defen);
         fen.text = string.Empty + defen;
 	}
 }

@@ -1,7 +1,4 @@
 using UnityEngine;
-using System.Xml.XPath;
-using System.Xml.Xsl;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Home screen; starts the background music once per process and keeps it alive across scene loads.

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 
-using UnityEngine.UI;
 /// <summary>
 /// 回收物体面板的脚本
 /// </summary>
